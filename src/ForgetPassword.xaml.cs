@@ -1,0 +1,46 @@
+namespace MeltaTec
+{
+    using System.Linq;
+    using System.Text.RegularExpressions;
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Data.Entity.Migrations;
+    using System.Windows.Media.TextFormatting;
+
+    public partial class ForgetPassword : Page
+    {
+        private FaceBook3Entities1 db = new FaceBook3Entities1();
+        public ForgetPassword()
+        {
+            InitializeComponent();
+        }
+        private void UpdatePass(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                User user = new User();
+                user = db.Users.FirstOrDefault(x => x.PhoneNumber == PhoneNumtxt.Text);
+                if (user != null && (Regex.IsMatch(NEWPASS.Password, "^(?=.*[A-Z])(?=.*\\d)(?=.*[!@#$%^&*?]).+$")) && (NEWPASS.Password == CONPASS.Password))
+                {
+                    user.PassWord = NEWPASS.Password;
+                    db.Users.AddOrUpdate(user);
+                    db.SaveChanges();
+                    MessageBox.Show("PassWord Updated Successfully");
+                    SignIn pass = new SignIn();
+                    NavigationService.Navigate(pass);
+
+                }
+                else
+                {
+                    MessageBox.Show("Wrong PhoneNumber Or the New Pass And Pass Confirmation Unmatched");
+                }
+            }
+            catch
+            {
+                MessageBox.Show("ERRORRRRRR");
+            }
+           
+        }
+
+    }
+}

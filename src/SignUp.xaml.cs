@@ -1,0 +1,68 @@
+namespace MeltaTec
+{
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Text.RegularExpressions;
+
+    public partial class SignUp : Page
+    {
+        private FaceBook3Entities1 db = new FaceBook3Entities1();
+
+        public SignUp()
+        {
+            InitializeComponent();
+           
+        }
+
+        private string Genderr;
+        private void Button_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+  
+                var normaltxt = ComboCity.Text;
+                var normatxt = ComboGender.Text;
+                User user = new User();
+                if ((Regex.IsMatch(PassBox.Password, "^(?=.*[A-Z])(?=.*\\d)(?=.*[!@#$%^&*?]).+$")) && ((PhoneNumtxt.Text.Length) == 11))
+                {
+                    user.UserName = UserNametxt.Text;
+                    user.PassWord = PassBox.Password;
+                    user.Age = int.Parse(Agetxt.Text);
+                    user.Gender = Genderr;
+                    user.PhoneNumber = PhoneNumtxt.Text;
+                    user.City = normaltxt;
+                    db.Users.Add(user);
+                    db.SaveChanges();
+                    MessageBox.Show("Data Added Successfully");
+
+                }
+                else
+                {
+                    MessageBox.Show("WRRONNNNG");
+                }
+                
+            }
+            catch
+            {
+                MessageBox.Show("ERROR");
+            }
+
+
+        }
+        private void Button_Click_1(object sender, RoutedEventArgs e)
+        {
+            SignIn sin = new SignIn();
+            NavigationService.Navigate(sin);
+        }
+
+        private void MaleRB_Checked(object sender, RoutedEventArgs e)
+        {
+            Genderr = "Male";
+        }
+
+        private void FemaleRB_Checked(object sender, RoutedEventArgs e)
+        {
+            Genderr = "Female";
+        }
+    }
+}

@@ -1,0 +1,47 @@
+namespace MeltaTec
+{
+    using System;
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Linq;
+
+    public partial class adminProfile : Page
+    {
+        private FaceBook3Entities1 db = new FaceBook3Entities1();
+        public adminProfile()
+        {
+            InitializeComponent();
+        }
+        private void DeleteBTN(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                User us = new User();
+                us = db.Users.First(x => x.PhoneNumber == AdminDeleteUser.Text);
+                db.Users.Remove(us);
+                db.SaveChanges();
+                MessageBox.Show("The Task Is Done !");
+            }
+            catch
+            {
+                MessageBox.Show("This Number Doesnt is Wrong");
+            }
+            
+            
+        }
+
+        private void SearchBTN(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                User us = new User();
+                dgSearch.ItemsSource = db.Users.Where(x => x.City.Contains(CitySearch.Text) ).ToList();
+            }
+            catch
+            {
+                MessageBox.Show("This City Doesnot Exist");
+            }
+            
+        }
+    }
+}
