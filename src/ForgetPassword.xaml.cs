@@ -22,7 +22,7 @@ namespace MeltaTec
                 user = db.Users.FirstOrDefault(x => x.PhoneNumber == PhoneNumtxt.Text);
                 if (user != null && (Regex.IsMatch(NEWPASS.Password, "^(?=.*[A-Z])(?=.*\\d)(?=.*[!@#$%^&*?]).+$")) && (NEWPASS.Password == CONPASS.Password))
                 {
-                    user.PassWord = NEWPASS.Password;
+                    user.PassWord = PasswordHash.Hash(NEWPASS.Password);
                     db.Users.AddOrUpdate(user);
                     db.SaveChanges();
                     MessageBox.Show("PassWord Updated Successfully");
@@ -37,6 +37,7 @@ namespace MeltaTec
             }
             catch
             {
+                db = new FaceBook3Entities1();
                 MessageBox.Show("ERRORRRRRR");
             }
            

@@ -17,13 +17,17 @@ namespace MeltaTec
             try
             {
                 User user = new User();
-                User g = user = db.Users.First(x => x.UserName == UserNameLogintxt.Text && x.PassWord == PassBoxLogin.Password);
+                User g = user = db.Users.Where(x => x.UserName == UserNameLogintxt.Text).AsEnumerable().First(x => PasswordHash.Verify(PassBoxLogin.Password, x.PassWord));
                 tryAnotherProfile profilenew = new tryAnotherProfile(g);
                 NavigationService.Navigate(profilenew);
             }
-            catch
+            catch (System.InvalidOperationException)
             {
                 MessageBox.Show("Wrong Name Or PAssword");
+            }
+            catch (System.Exception ex)
+            {
+                MessageBox.Show(ex.GetBaseException().Message);
             }
            
         }

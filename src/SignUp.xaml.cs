@@ -26,7 +26,7 @@ namespace MeltaTec
                 if ((Regex.IsMatch(PassBox.Password, "^(?=.*[A-Z])(?=.*\\d)(?=.*[!@#$%^&*?]).+$")) && ((PhoneNumtxt.Text.Length) == 11))
                 {
                     user.UserName = UserNametxt.Text;
-                    user.PassWord = PassBox.Password;
+                    user.PassWord = PasswordHash.Hash(PassBox.Password);
                     user.Age = int.Parse(Agetxt.Text);
                     user.Gender = Genderr;
                     user.PhoneNumber = PhoneNumtxt.Text;
@@ -44,6 +44,7 @@ namespace MeltaTec
             }
             catch
             {
+                db = new FaceBook3Entities1();
                 MessageBox.Show("ERROR");
             }
 

@@ -16,13 +16,17 @@ namespace MeltaTec
             try
             {
                 Admin target = new Admin();
-                target = db.Admins.First(x => x.admin_Username == AdminNametxt.Text && x.admin_Pass == AdminPass.Password);
+                target = db.Admins.Where(x => x.admin_Username == AdminNametxt.Text).AsEnumerable().First(x => PasswordHash.Verify(AdminPass.Password, x.admin_Pass));
                 adminProfile login = new adminProfile();
                 NavigationService.Navigate(login);
             }
-            catch
+            catch (System.InvalidOperationException)
             {
                 MessageBox.Show("Wrong Admin Name Or Password");
+            }
+            catch (System.Exception ex)
+            {
+                MessageBox.Show(ex.GetBaseException().Message);
             }
         }
     }

@@ -22,9 +22,14 @@ namespace MeltaTec
                 db.SaveChanges();
                 MessageBox.Show("The Task Is Done !");
             }
-            catch
+            catch (InvalidOperationException)
             {
                 MessageBox.Show("This Number Doesnt is Wrong");
+            }
+            catch (Exception ex)
+            {
+                db = new FaceBook3Entities1();
+                MessageBox.Show(ex.GetBaseException().Message);
             }
             
             
@@ -37,9 +42,9 @@ namespace MeltaTec
                 User us = new User();
                 dgSearch.ItemsSource = db.Users.Where(x => x.City.Contains(CitySearch.Text) ).ToList();
             }
-            catch
+            catch (Exception ex)
             {
-                MessageBox.Show("This City Doesnot Exist");
+                MessageBox.Show(ex.GetBaseException().Message);
             }
             
         }

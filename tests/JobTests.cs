@@ -38,16 +38,17 @@ namespace MeltaTec.Tests
         {
             using (var db = new FaceBook3Entities1())
             {
-                return db.Users.First(x => x.UserName == name && x.PassWord == password);
+                return db.Users.Where(x => x.UserName == name).AsEnumerable().First(x => PasswordHash.Verify(password, x.PassWord));
             }
         }
 
         [Fact]
         public void SignUpThenSignIn()
         {
-            AddUsers(new User { UserName = "Mona", PassWord = "Secret1!", Age = 30, Gender = "Female", PhoneNumber = "01012345678", City = "Cairo" });
+            AddUsers(new User { UserName = "Mona", PassWord = PasswordHash.Hash("Secret1!"), Age = 30, Gender = "Female", PhoneNumber = "01012345678", City = "Cairo" });
 
             var user = SignIn("Mona", "Secret1!");
+            Assert.DoesNotContain("Secret1!", user.PassWord);
             Assert.Equal(30, user.Age);
             Assert.Equal("01012345678", user.PhoneNumber);
             Assert.True(user.UserID > 0);
@@ -57,13 +58,13 @@ namespace MeltaTec.Tests
         [Fact]
         public void ForgetPasswordSetsTheNewPassword()
         {
-            AddUsers(new User { UserName = "Omar", PassWord = "Old1!pass", PhoneNumber = "01099999999" });
+            AddUsers(new User { UserName = "Omar", PassWord = PasswordHash.Hash("Old1!pass"), PhoneNumber = "01099999999" });
 
             using (var db = new FaceBook3Entities1())
             {
                 Assert.Null(db.Users.FirstOrDefault(x => x.PhoneNumber == "01000000000"));
                 User user = db.Users.FirstOrDefault(x => x.PhoneNumber == "01099999999");
-                user.PassWord = "New2@pass";
+                user.PassWord = PasswordHash.Hash("New2@pass");
                 db.Users.AddOrUpdate(user);
                 db.SaveChanges();
             }
@@ -77,14 +78,15 @@ namespace MeltaTec.Tests
         {
             using (var db = new FaceBook3Entities1())
             {
-                db.Admins.Add(new Admin { admin_Username = "root", admin_Pass = "Admin1!" });
+                db.Admins.Add(new Admin { admin_Username = "root", admin_Pass = PasswordHash.Hash("Admin1!") });
                 db.SaveChanges();
             }
 
             using (var db = new FaceBook3Entities1())
             {
-                Assert.Equal("root", db.Admins.First(x => x.admin_Username == "root" && x.admin_Pass == "Admin1!").admin_Username);
-                Assert.Throws<InvalidOperationException>(() => db.Admins.First(x => x.admin_Username == "root" && x.admin_Pass == "admin1!"));
+                Func<string, Admin> login = pass => db.Admins.Where(x => x.admin_Username == "root").AsEnumerable().First(x => PasswordHash.Verify(pass, x.admin_Pass));
+                Assert.DoesNotContain("Admin1!", login("Admin1!").admin_Pass);
+                Assert.Throws<InvalidOperationException>(() => login("admin1!"));
             }
         }
 
