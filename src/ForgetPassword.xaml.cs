@@ -18,8 +18,7 @@ namespace MeltaTec
         {
             try
             {
-                User user = new User();
-                user = db.Users.FirstOrDefault(x => x.PhoneNumber == PhoneNumtxt.Text);
+                User user = db.Users.FirstOrDefault(x => x.PhoneNumber == PhoneNumtxt.Text);
                 if (user != null && (Regex.IsMatch(NEWPASS.Password, "^(?=.*[A-Z])(?=.*\\d)(?=.*[!@#$%^&*?]).+$")) && (NEWPASS.Password == CONPASS.Password))
                 {
                     user.PassWord = PasswordHash.Hash(NEWPASS.Password);

@@ -16,9 +16,8 @@ namespace MeltaTec
         {
             try
             {
-                User user = new User();
-                User g = user = db.Users.Where(x => x.UserName == UserNameLogintxt.Text).AsEnumerable().First(x => PasswordHash.Verify(PassBoxLogin.Password, x.PassWord));
-                tryAnotherProfile profilenew = new tryAnotherProfile(g);
+                User user = db.Users.Where(x => x.UserName == UserNameLogintxt.Text).AsEnumerable().First(x => PasswordHash.Verify(PassBoxLogin.Password, x.PassWord));
+                tryAnotherProfile profilenew = new tryAnotherProfile(user);
                 NavigationService.Navigate(profilenew);
             }
             catch (System.InvalidOperationException)

@@ -19,9 +19,6 @@ namespace MeltaTec
         {
             try
             {
-  
-                var normaltxt = ComboCity.Text;
-                var normatxt = ComboGender.Text;
                 User user = new User();
                 if ((Regex.IsMatch(PassBox.Password, "^(?=.*[A-Z])(?=.*\\d)(?=.*[!@#$%^&*?]).+$")) && ((PhoneNumtxt.Text.Length) == 11))
                 {
@@ -30,7 +27,7 @@ namespace MeltaTec
                     user.Age = int.Parse(Agetxt.Text);
                     user.Gender = Genderr;
                     user.PhoneNumber = PhoneNumtxt.Text;
-                    user.City = normaltxt;
+                    user.City = ComboCity.Text;
                     db.Users.Add(user);
                     db.SaveChanges();
                     MessageBox.Show("Data Added Successfully");

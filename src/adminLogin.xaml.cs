@@ -15,8 +15,7 @@ namespace MeltaTec
         {
             try
             {
-                Admin target = new Admin();
-                target = db.Admins.Where(x => x.admin_Username == AdminNametxt.Text).AsEnumerable().First(x => PasswordHash.Verify(AdminPass.Password, x.admin_Pass));
+                Admin target = db.Admins.Where(x => x.admin_Username == AdminNametxt.Text).AsEnumerable().First(x => PasswordHash.Verify(AdminPass.Password, x.admin_Pass));
                 adminProfile login = new adminProfile();
                 NavigationService.Navigate(login);
             }

@@ -16,8 +16,7 @@ namespace MeltaTec
         {
             try
             {
-                User us = new User();
-                us = db.Users.First(x => x.PhoneNumber == AdminDeleteUser.Text);
+                User us = db.Users.First(x => x.PhoneNumber == AdminDeleteUser.Text);
                 db.Users.Remove(us);
                 db.SaveChanges();
                 MessageBox.Show("The Task Is Done !");
@@ -39,7 +38,6 @@ namespace MeltaTec
         {
             try
             {
-                User us = new User();
                 dgSearch.ItemsSource = db.Users.Where(x => x.City.Contains(CitySearch.Text) ).ToList();
             }
             catch (Exception ex)
