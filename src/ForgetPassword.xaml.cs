@@ -25,8 +25,8 @@ namespace MeltaTec
                     db.Users.AddOrUpdate(user);
                     db.SaveChanges();
                     MessageBox.Show("PassWord Updated Successfully");
-                    SignIn pass = new SignIn();
-                    NavigationService.Navigate(pass);
+                    SignIn signIn = new SignIn();
+                    NavigationService.Navigate(signIn);
 
                 }
                 else

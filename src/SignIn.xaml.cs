@@ -43,15 +43,15 @@ namespace MeltaTec
 
         private void Button_Click_2(object sender,RoutedEventArgs e)
         {
-             SignUp ss = new SignUp();
-            NavigationService.Navigate(ss);
+             SignUp signUp = new SignUp();
+            NavigationService.Navigate(signUp);
 
         }
 
         private void Button_Click_3(object sender, RoutedEventArgs e)
         {
-            adminLogin ad = new adminLogin();
-            NavigationService.Navigate(ad);
+            adminLogin login = new adminLogin();
+            NavigationService.Navigate(login);
         }
     }
     

@@ -14,7 +14,7 @@ namespace MeltaTec
            
         }
 
-        private string Genderr;
+        private string gender;
         private void Button_Click(object sender, RoutedEventArgs e)
         {
             try
@@ -25,7 +25,7 @@ namespace MeltaTec
                     user.UserName = UserNametxt.Text;
                     user.PassWord = PasswordHash.Hash(PassBox.Password);
                     user.Age = int.Parse(Agetxt.Text);
-                    user.Gender = Genderr;
+                    user.Gender = gender;
                     user.PhoneNumber = PhoneNumtxt.Text;
                     user.City = ComboCity.Text;
                     db.Users.Add(user);
@@ -49,18 +49,18 @@ namespace MeltaTec
         }
         private void Button_Click_1(object sender, RoutedEventArgs e)
         {
-            SignIn sin = new SignIn();
-            NavigationService.Navigate(sin);
+            SignIn signIn = new SignIn();
+            NavigationService.Navigate(signIn);
         }
 
         private void MaleRB_Checked(object sender, RoutedEventArgs e)
         {
-            Genderr = "Male";
+            gender = "Male";
         }
 
         private void FemaleRB_Checked(object sender, RoutedEventArgs e)
         {
-            Genderr = "Female";
+            gender = "Female";
         }
     }
 }

@@ -16,8 +16,8 @@ namespace MeltaTec
             try
             {
                 Admin target = db.Admins.Where(x => x.admin_Username == AdminNametxt.Text).AsEnumerable().First(x => PasswordHash.Verify(AdminPass.Password, x.admin_Pass));
-                adminProfile login = new adminProfile();
-                NavigationService.Navigate(login);
+                adminProfile profile = new adminProfile();
+                NavigationService.Navigate(profile);
             }
             catch (System.InvalidOperationException)
             {

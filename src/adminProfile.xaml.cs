@@ -16,8 +16,8 @@ namespace MeltaTec
         {
             try
             {
-                User us = db.Users.First(x => x.PhoneNumber == AdminDeleteUser.Text);
-                db.Users.Remove(us);
+                User user = db.Users.First(x => x.PhoneNumber == AdminDeleteUser.Text);
+                db.Users.Remove(user);
                 db.SaveChanges();
                 MessageBox.Show("The Task Is Done !");
             }

@@ -34,8 +34,8 @@ namespace MeltaTec
 
         private void Button_Click_1(object sender, RoutedEventArgs e)
         {
-            SignIn sin = new SignIn();
-            NavigationService.Navigate(sin);
+            SignIn signIn = new SignIn();
+            NavigationService.Navigate(signIn);
 
         }
     }
